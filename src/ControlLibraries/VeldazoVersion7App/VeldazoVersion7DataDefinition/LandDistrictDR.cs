@@ -1,0 +1,79 @@
+using System.Data;
+
+namespace Veldazo
+{
+    public class LandDistrictDR : VeldazoDR
+    {
+
+        public static VeldazoDBColumn[] DBColumnDefinitions = new VeldazoDBColumn[]{		
+					new VeldazoDBColumn("Active", SqlDbType.Bit),
+					new VeldazoDBColumn("Code", SqlDbType.VarChar, 70),
+					new VeldazoDBColumn("Description", SqlDbType.VarChar, 255),
+					new VeldazoDBColumn("OID", SqlDbType.Int,0, false, true)};
+
+
+        /// <summary>
+        /// Wrap the row in the constructor.
+        /// </summary>
+        public LandDistrictDR(DataRow row)
+        {
+            Row = row;
+        }
+
+
+        #region PublicMethods
+
+
+        public override VeldazoDBColumn[] GetColumnDefinitions
+        {
+            get
+            {
+                return DBColumnDefinitions;
+            }
+        }
+
+
+
+        #endregion PublicMethods
+
+        #region DROverrides
+
+
+
+        public bool Active
+        {
+            get { return HelperObject.ObjectToBool(Row["Active"]); }
+            set { Row["Active"] = value; }
+        }
+
+
+        public string Code
+        {
+            get { return HelperObject.ObjectToString(Row["Code"]); }
+            set { Row["Code"] = value; }
+        }
+
+
+        public string Description
+        {
+            get { return HelperObject.ObjectToString(Row["Description"]); }
+            set { Row["Description"] = value; }
+        }
+
+        public int Oid
+        {
+            get { return HelperObject.ObjectToInt(Row["OID"]); }
+        }
+
+
+
+        #endregion DROverrides
+
+        #region GetNewRow
+
+        #endregion GetNewRow
+
+
+    } // class LandDistrictDR
+
+} // namespace Veldazo
