@@ -157,11 +157,11 @@ namespace Veldazo
 
 
 		#region DataRow Methods
-		public static void AddColumnToTable(DataTable table, string columnName, Type type)
+		public static DataColumn AddColumnToTable(DataTable table, string columnName, Type type)
 		{
 			if (table.Columns.Contains(columnName))
-				return;
-			table.Columns.Add(columnName, type);
+				return table.Columns[columnName];
+			return table.Columns.Add(columnName, type);
 		}
 		public static void AddColumnsToTable(DataTable table, VeldazoDBColumn[] columns)
 		{

@@ -55,7 +55,7 @@ namespace Veldazo
 
         public GeneralLedgerJournalSource(AccountTransactionAnalysisDR accountTransactionAnalysisDR, AccountTransactionDR accountTransactionDR, AccountDR accountDR, CurrencyDR currencyDR, BranchDR branchDR)
         {
-            GeneralLedgerAccountDR generalLedgerAccount = accountTransactionAnalysisDR.GeneralLedgerAccount;
+            int generalLedgerAccount = accountTransactionAnalysisDR.GeneralLedgerAccount;
 
             this.source = accountDR.Code;
             this.sourceReference = accountTransactionDR.OurReference;

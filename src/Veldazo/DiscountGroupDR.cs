@@ -69,7 +69,7 @@ namespace Veldazo
 
 		public int Oid
 		{
-			get { return HelperObject.ObjectToInt(Row[DiscountGroupDR.DBColumnDefinitions[0].Name]); }
+			get { return HelperObject.ObjectToInt(Row[DiscountGroupDR.DBColumnDefinitions[0].GetColumnName]); }
 			//NB Should never set the Oid, not an editable field
 		}
 

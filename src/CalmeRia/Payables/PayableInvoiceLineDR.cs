@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 
-using Helper;
-using HelperMath;
+using static Veldazo.HelperMath;
 
 namespace Veldazo
 {
