@@ -228,6 +228,7 @@ namespace Veldazo
 			DataSet ds = new DataSet();
 			DataTable table = new DataTable("PayStandard");
 			AddColumnsToTable(table, PayStandardDR.DBColumnDefinitions);
+			AddNonDBColumnsToTable(table);
 			DataRow row = table.NewRow();
 			table.Rows.Add(row);
 			ds.Tables.Add(table);
