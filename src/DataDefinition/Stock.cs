@@ -703,6 +703,10 @@ namespace Veldazo
             VeldazoDR.AddColumnsToTable(newDT, PayableStockDR.DBColumnDefinitions);
             newDS.Tables.Add(newDT);
 
+            newDT = new DataTable("ReceivableStock");
+            VeldazoDR.AddColumnsToTable(newDT, ReceivableStockDR.DBColumnDefinitions);
+            newDS.Tables.Add(newDT);
+
             newDT = new DataTable("StockComponent");
             VeldazoDR.AddColumnsToTable(newDT, StockComponentDR.DBColumnDefinitions);
             StockComponentDR.AddNonDBColumnsToTable(newDT);
@@ -726,6 +730,7 @@ namespace Veldazo
             new VeldazoDBColumn("Brand", System.Data.SqlDbType.VarChar, 255),
             new VeldazoDBColumn("BuyingInstructions", System.Data.SqlDbType.VarChar, 255),
             new VeldazoDBColumn("DescriptionLineOne", System.Data.SqlDbType.VarChar, 255),
+            new VeldazoDBColumn("FullDescription", System.Data.SqlDbType.VarChar, 255),
             new VeldazoDBColumn("DescriptionLocked", System.Data.SqlDbType.Bit),
             new VeldazoDBColumn("DoNotDisplayOnExternalPriceList", System.Data.SqlDbType.Bit),
             new VeldazoDBColumn("InitialAvailabilityDate", System.Data.SqlDbType.DateTime),

@@ -35,6 +35,38 @@ namespace Veldazo.Tests
 		{
 			return new SalesQuoteLineDR(NewRow(SalesQuoteDR.ConstructDataSet().Tables["SalesQuoteLine"]));
 		}
+		public static DataSet Stock(int oid, string code, string fullDescription)
+		{
+			DataSet stockDS = StockDR.ConstructDataSet();
+			StockDR stockDR = new StockDR(stockDS);
+			stockDR.Row["OID"] = oid;
+			stockDR.Code = code;
+			stockDR.Row["FullDescription"] = fullDescription;
+			stockDR.UnitDescription = "EA";
+			return stockDS;
+		}
+		public static void ClientCode(DataSet stockDS, int receivableAccountOid, string clientCode)
+		{
+			ReceivableStockDR receivableStockDR = new ReceivableStockDR(NewRow(stockDS.Tables["ReceivableStock"]));
+			receivableStockDR.ReceivableAccount = receivableAccountOid;
+			receivableStockDR.ClientCode = clientCode;
+		}
+		public static ReceivableAccountDR ReceivableAccount(int oid)
+		{
+			ReceivableAccountDR accountDR = new ReceivableAccountDR(Row("ReceivableAccount", ReceivableAccountDR.DBColumnDefinitions));
+			accountDR.Row["OID"] = oid;
+			return accountDR;
+		}
+		public static SalesOrderLineDR OrderLine(DataSet orderDS, int stockOid, decimal quantity, decimal price, decimal cost)
+		{
+			SalesOrderLineDR lineDR = new SalesOrderLineDR(NewRow(orderDS.Tables["SalesOrderLine"]));
+			lineDR.Row["Stock"] = stockOid;
+			lineDR.SetTax(Tax(1, 15m));
+			lineDR.Quantity = quantity;
+			lineDR.Price = price;
+			lineDR.CostPriceMarginReport = cost;
+			return lineDR;
+		}
 		public static BranchDR Branch(int oid, string code)
 		{
 			BranchDR branchDR = new BranchDR(Row("Branch", BranchDR.DBColumnDefinitions));
