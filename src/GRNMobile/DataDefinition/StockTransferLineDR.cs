@@ -143,6 +143,7 @@ namespace Veldazo
 				Row["StockFullDescription"] = stockDR.FullDescription;
 				Row["StockBrand"] = stockDR.Brand;
 				Row["StockManufactureMarking"] = stockDR.ManufactureMarking;
+				Row["StockUnitDescription"] = stockDR.UnitDescription;
 			}
 		}
 		//***********************

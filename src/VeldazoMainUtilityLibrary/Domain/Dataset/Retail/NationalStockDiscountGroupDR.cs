@@ -187,7 +187,7 @@ namespace Veldazo {
 			if (p == 'I') return "7";
 			if (p == 'D') return "8";
 			if (p == 'G') return "9";
-			if (p == 'E') return "0";
+			if (p == 'E' || p == 'X') return "0";
 			return "";
 		}
 
