@@ -1229,7 +1229,7 @@ namespace Veldazo
 						DateVariance = DateVariance.AddYears(1);
 					}
 
-					if((DateEdge >= DateTime.Today) && (DateEdge <= DateTime.Today.AddDays(10)))
+					if((DateVariance >= DateTime.Today) && (DateVariance <= DateTime.Today.AddDays(10)))
 						return enumAccountAge.ApplyToAnniversary;
 
 					DateTime DateEdge2 = DateEdge.AddMonths(3);
@@ -1303,7 +1303,7 @@ namespace Veldazo
                 OverdueAmount = Month2 + Month3 + Month4 + Month5 + Month6 + Unallocated;
 
             if (selection == enumAccountOverdueSelection.Month6PlusUnallocated)
-                OverdueAmount = Month5 + Month6 + Unallocated;
+                OverdueAmount = Month6 + Unallocated;
 
             if (selection == enumAccountOverdueSelection.Month2Only
                 && Month3 + Month4 + Month5 + Month6 == 0)
