@@ -46,6 +46,7 @@ namespace Veldazo
 			DataSet ds = new DataSet();
 			DataTable table = new DataTable("PayDetailLine");
 			AddColumnsToTable(table, DBColumnDefinitions);
+			AddNonDBColumnsToTable(table);
 			DataRow row;
 			row = table.NewRow();
 			table.Rows.Add(row);

@@ -461,6 +461,7 @@ namespace Veldazo
             //Table for Staff Datarow
             table = new DataTable("Staff");
             AddColumnsToTable(table, DBColumnDefinitions);
+            AddNonDBColumnsToTable(table);
             DataRow row = table.NewRow();
             table.Rows.Add(row);
             StaffDR staffDR = new StaffDR(row);

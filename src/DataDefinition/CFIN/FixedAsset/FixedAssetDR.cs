@@ -594,6 +594,7 @@ namespace Veldazo
                 Row[ "FixedAssetTypeDescription" ]					= fixedAssetTypeDR.Description;
                 Row[ "FixedAssetTypeDepreciationMethod" ]			= fixedAssetTypeDR.DepreciationMethod;
                 Row[ "FixedAssetTypeDepreciationMethodString" ]		= fixedAssetTypeDR.DepreciationMethod.ToString();
+                Row[ "FixedAssetTypeDepreciationRate" ]				= fixedAssetTypeDR.DepreciationRate;
                 Row[ "FixedAssetTypeFixedAssetGroup" ]				= fixedAssetTypeDR.FixedAssetGroup;
                 Row[ "FixedAssetTypeFixedAssetGroupString" ]		= fixedAssetTypeDR.FixedAssetGroup.ToString();
             }
