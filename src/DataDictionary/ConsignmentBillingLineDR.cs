@@ -329,9 +329,9 @@ namespace Veldazo
 
 		public static DataTable ConstructDataTable()
 		{
-			DataTable dataTable = new DataTable("SalesOrderLine");
-			AddColumnsToTable(dataTable, SalesOrderLineDR.DBColumnDefinitions);
-			SalesOrderLineDR.AddNonDBColumnsToTable(dataTable);
+			DataTable dataTable = new DataTable("ConsignmentBillingLine");
+			AddColumnsToTable(dataTable, DBColumnDefinitions);
+			AddNonDBColumnsToTable(dataTable);
 
 			return dataTable;
 		}
