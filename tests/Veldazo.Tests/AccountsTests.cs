@@ -140,8 +140,7 @@ namespace Veldazo.Tests
 		[Fact]
 		public void J31_PointsRateIsTheRateOfTheLevelHoldingTheSales()
 		{
-			DataTable levels = Make.Row("AccountPointLevel", AccountPointLevelDR.DBColumnDefinitions).Table;
-			levels.Rows.Clear();
+			DataTable levels = Make.Table("AccountPointLevel", AccountPointLevelDR.DBColumnDefinitions);
 			Assert.Equal(0m, AccountPointLevelDR.GetPointsRate(levels, 1500m));
 			AccountPointLevelDR lowDR = new AccountPointLevelDR(Make.NewRow(levels));
 			lowDR.YTDLowerLevel = 0m;

@@ -142,6 +142,19 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void J05_OrderLinesReportOnlyTheirPricing()
+		{
+			SalesOrderLineDR lineDR = Make.OrderLine(SalesOrderDR.ConstructDataSet(), 9, 2m, 50m, 30m);
+			lineDR.ReferencePrice = 50m;
+			lineDR.DiscountPercent = 10m;
+			Assert.Equal("DiscountedPrice: 45 (50)", lineDR.GetChangeDetails());
+			lineDR.Row.AcceptChanges();
+			lineDR.Quantity = 3m;
+			lineDR.Price = 60m;
+			Assert.Equal("Price : 60 (50)", lineDR.GetChangeDetails());
+		}
+
+		[Fact]
 		public void J06_RowsAreCopiedClonedAndTakenFromABindingSource()
 		{
 			TaxDR fromDR = Make.Tax(4, 15m);

@@ -15,13 +15,17 @@ namespace Veldazo.Tests
 			table.Rows.Add(row);
 			return row;
 		}
-		public static DataRow Row(string tableName, VeldazoDBColumn[] columns, Action<DataTable> addNonDBColumns = null)
+		public static DataTable Table(string tableName, VeldazoDBColumn[] columns, Action<DataTable> addNonDBColumns = null)
 		{
 			DataTable table = new DataTable(tableName);
 			VeldazoDR.AddColumnsToTable(table, columns);
 			if (addNonDBColumns != null)
 				addNonDBColumns(table);
-			return NewRow(table);
+			return table;
+		}
+		public static DataRow Row(string tableName, VeldazoDBColumn[] columns, Action<DataTable> addNonDBColumns = null)
+		{
+			return NewRow(Table(tableName, columns, addNonDBColumns));
 		}
 		public static TaxDR Tax(int oid, decimal rate1)
 		{

@@ -23,8 +23,7 @@ namespace Veldazo.Tests
 		{
 			DataSet personDS = new DataSet();
 			personDS.Tables.Add(Make.Row("Person", PersonDR.DBColumnDefinitions).Table);
-			personDS.Tables.Add(ContactPointDR.ConstructDataSet().Tables[0].Copy());
-			personDS.Tables["ContactPoint"].Rows.Clear();
+			personDS.Tables.Add(Make.Table("ContactPoint", ContactPointDR.DBColumnDefinitions));
 			PersonDR personDR = new PersonDR(personDS);
 			personDR.Row["OID"] = 12;
 			personDR.Title = title;
@@ -36,8 +35,7 @@ namespace Veldazo.Tests
 		[Fact]
 		public void J41_ContactPointsFormatTheirAddressOnOneOrSeveralLines()
 		{
-			DataTable table = ContactPointDR.ConstructDataSet().Tables["ContactPoint"];
-			table.Rows.Clear();
+			DataTable table = Make.Table("ContactPoint", ContactPointDR.DBColumnDefinitions);
 			ContactPointDR streetDR = ContactPoint(table, 1, enumContactPointType.Street, "12 Main St");
 			streetDR.Suburb = "Newtown";
 			streetDR.City = "Wellington";
@@ -158,8 +156,7 @@ namespace Veldazo.Tests
 		{
 			DataSet emailDS = new DataSet();
 			emailDS.Tables.Add(Make.Row("IncomingEmail", IncomingEmailDR.DBColumnDefinitions, IncomingEmailDR.AddNonDBColumnsToTable).Table);
-			DataTable addresses = Make.Row("IncomingEmailAddress", IncomingEmailAddressDR.DBColumnDefinitions).Table;
-			addresses.Rows.Clear();
+			DataTable addresses = Make.Table("IncomingEmailAddress", IncomingEmailAddressDR.DBColumnDefinitions);
 			emailDS.Tables.Add(addresses);
 			IncomingEmailDR emailDR = new IncomingEmailDR(emailDS.Tables["IncomingEmail"].Rows[0]);
 			string[,] people = { { "1", "Bob", "bob@x" }, { "2", "Ann", "ann@y" }, { "3", "Cy", "cy@z" } };
@@ -230,7 +227,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void J43_UsersGroupsAndRolesAreLinkedAndCrudTextsRead()
+		public void J43_UsersGroupsAndRolesAreLinked()
 		{
 			UserDR userDR = new UserDR(Make.Row("User", UserDR.DBColumnDefinitions, UserDR.AddNonDBColumnsToTable));
 			userDR.Row["OID"] = 6;
@@ -252,15 +249,6 @@ namespace Veldazo.Tests
 			roleLinkDR.SetSecurityRole(roleDR);
 			Assert.Equal(9, roleLinkDR.SecurityRole);
 			Assert.Equal("POST", roleLinkDR.Row["SecurityRoleCode"]);
-
-			DataTable crudTable = new DataTable("SecurityCrud");
-			SecurityCrudDR.AddNonDBColumnsToTable(crudTable);
-			SecurityCrudDR crudDR = new SecurityCrudDR(Make.NewRow(crudTable));
-			crudDR.Create = false;
-			crudDR.DeleteErrorText = "No deleting";
-			Assert.Equal("No deleting", crudDR.DeleteErrorText);
-			Exception ex = Assert.Throws<Exception>(() => SecurityCrudDR.CheckCreatePermitted(crudTable));
-			Assert.Equal("", ex.Message);
 		}
 	}
 

@@ -121,9 +121,8 @@ namespace Veldazo.Tests
 		public void J20_BestAndWorstContractPricesForAStockItem()
 		{
 			DataSet contracts = new DataSet();
-			contracts.Tables.Add(Make.Row("PayableContract", PayableContractDR.DBColumnDefinitions, PayableContractDR.AddNonDBColumnsToTable).Table);
-			DataTable table = contracts.Tables[0];
-			table.Rows.Clear();
+			DataTable table = Make.Table("PayableContract", PayableContractDR.DBColumnDefinitions, PayableContractDR.AddNonDBColumnsToTable);
+			contracts.Tables.Add(table);
 			PayableContractDR priced = NewContract(table, enumPayableContractType.StandardPrice, 10m, 0m);
 			PayableContractDR discounted = NewContract(table, enumPayableContractType.StandardPrice, 0m, 20m);
 			PayableContractDR specific = NewContract(table, enumPayableContractType.SpecificPrice, 5m, 0m);
@@ -153,9 +152,8 @@ namespace Veldazo.Tests
 		public void J20_BranchContractSearchAsksTheUserToChooseBetweenQuantityBreaks()
 		{
 			DataSet contracts = new DataSet();
-			contracts.Tables.Add(Make.Row("PayableContract", PayableContractDR.DBColumnDefinitions, PayableContractDR.AddNonDBColumnsToTable).Table);
-			DataTable table = contracts.Tables[0];
-			table.Rows.Clear();
+			DataTable table = Make.Table("PayableContract", PayableContractDR.DBColumnDefinitions, PayableContractDR.AddNonDBColumnsToTable);
+			contracts.Tables.Add(table);
 			PayableContractDR global = NewContract(table, enumPayableContractType.StandardPrice, 10m, 0m);
 			PayableContractDR otherBranch = NewContract(table, enumPayableContractType.StandardPrice, 8m, 0m);
 			otherBranch.Branch = 4;

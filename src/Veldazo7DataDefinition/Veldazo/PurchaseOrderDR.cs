@@ -22,7 +22,7 @@ namespace Veldazo
             table.Columns.Add( new DataColumn( "TotalExcludingTaxAmount", typeof( decimal ) ) );
             table.Columns.Add( new DataColumn( "TotalTaxAmount", typeof( decimal ) ) );
             table.Columns.Add( new DataColumn( "TotalIncludingTaxAmount", typeof( decimal ) ) );
-            table.Columns.Add( new DataColumn( "Supplier", typeof( string ) ) );
+            AddColumnToTable( table, "Supplier", typeof( string ) );
         }
 
         public override VeldazoDBColumn[] GetColumnDefinitions
