@@ -2,6 +2,7 @@
 // The numbers are stored in the database and are not visible in src/. Members follow the order the
 // code shows; where the code tests that a value is set, or names only some of the options, 0 stays
 // free for "not set". The PPSR action-required enums follow PPSRDebtorDR.enumActionRequired.
+// enumTableNames stands in VeldazoDBAccess, the namespace Application/SalesQuote.cs names.
 namespace Veldazo
 {
 	public enum enumAccountAge { JustOpened, JustAboutToClose, JustClosed, AfterClose, ApplyToAnniversary, MonthPlus3, MonthPlus6, AnniversaryDateButFarTo }
@@ -131,4 +132,9 @@ namespace Veldazo
 	public enum enumTyreType { }
 	public enum enumValueStatus { }
 	public enum enumWithholdingTaxType { }
+}
+
+namespace VeldazoDBAccess
+{
+	public enum enumTableNames { SalesQuote, SalesQuoteLine, SalesQuoteFileAttachment, ReceivableStock }
 }

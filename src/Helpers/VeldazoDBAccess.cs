@@ -1,5 +1,5 @@
-// The names Application/SalesQuote.cs reaches through "using VeldazoDBAccess;": column names as
-// string constants (Row[...] and VeldazoDBColumn take strings) and the table names as an enum.
+// The column names Application/SalesQuote.cs reaches through "using VeldazoDBAccess;", as string
+// constants because Row[...] and VeldazoDBColumn take strings. Its table names are in Enums.cs.
 namespace VeldazoDBAccess
 {
 	public static class enumColumnNames
@@ -84,5 +84,4 @@ namespace VeldazoDBAccess
 		public const string WonOptionC = "WonOptionC";
 		public const string WonOrLostDate = "WonOrLostDate";
 	}
-	public enum enumTableNames { SalesQuote, SalesQuoteLine, SalesQuoteFileAttachment, ReceivableStock }
 }
