@@ -43,6 +43,10 @@ public class StockBranchDR : VeldazoDR
         VeldazoDR.AddColumnToTable(table, "QualifiedRebatePercent", typeof(decimal));
         VeldazoDR.AddColumnToTable(table, "MarketingRebatePercent", typeof(decimal));
         VeldazoDR.AddColumnToTable(table, "PointsRebatePercent", typeof(decimal));
+        VeldazoDR.AddColumnToTable(table, "StockCategoryCode", typeof(string));
+        VeldazoDR.AddColumnToTable(table, "StockCategoryDescription", typeof(string));
+        VeldazoDR.AddColumnToTable(table, "StockGroupCode", typeof(string));
+        VeldazoDR.AddColumnToTable(table, "StockGroupDescription", typeof(string));
         table.Columns.Add(new DataColumn("StockCode", typeof(string)));
         table.Columns.Add(new DataColumn("StockBrand", typeof(string)));
         table.Columns.Add(new DataColumn("StockDescriptionLineOne", typeof(string)));

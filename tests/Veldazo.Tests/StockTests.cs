@@ -64,6 +64,10 @@ namespace Veldazo.Tests
 			Assert.Equal(7.20m, summaryDR.RebatedAccountingValue);
 			Assert.Equal(11.40m, summaryDR.YearEndAdjustedAccountingValue);
 			Assert.Equal("AKL - Auckland", summaryDR.BranchCodeAndDescription);
+			stockBranchDR.Row["StockGroupCode"] = "PT";
+			stockBranchDR.Row["StockGroupDescription"] = "Power tools";
+			Assert.Equal("PT - Power tools", summaryDR.StockGroupCodeAndDescription);
+			Assert.Equal(" - ", summaryDR.StockCategoryCodeAndDescription);
 			Assert.Equal(5m, stockBranchDR.OnOrderPlusPendingQuantity);
 		}
 
