@@ -859,6 +859,7 @@ namespace Veldazo
 
 		public static VeldazoDBColumn[] DBColumnDefinitions =
 			new VeldazoDBColumn[]{
+new VeldazoDBColumn( "AccTrnTypNum", System.Data.SqlDbType.Int  ),
 new VeldazoDBColumn( "Active", System.Data.SqlDbType.Bit  ),
 new VeldazoDBColumn( "AllocationType", System.Data.SqlDbType.Int, 0, false  ),
 new VeldazoDBColumn( "Analysis", System.Data.SqlDbType.Int, 0, false  ),

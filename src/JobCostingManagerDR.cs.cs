@@ -25,5 +25,10 @@ namespace Veldazo
 		};
 
 		#endregion
+
+		public override VeldazoDBColumn[] GetColumnDefinitions
+		{
+			get { return DBColumnDefinitions; }
+		}
 	}
 }

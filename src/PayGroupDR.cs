@@ -16,6 +16,7 @@ namespace Veldazo
 				new VeldazoDBColumn("Frequency", SqlDbType.Int, 0, false),
 				new VeldazoDBColumn("NextPeriodEndDate", SqlDbType.DateTime),
 				new VeldazoDBColumn("NextPayDate", SqlDbType.DateTime),
+				new VeldazoDBColumn("LastPeriodEndDate", SqlDbType.DateTime),
 			};
 
 		#region Constructing DataSets, DataRows and DataTables

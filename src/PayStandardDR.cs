@@ -181,7 +181,7 @@ namespace Veldazo
 			}
 
 			// If the calc method is tax code then the reference must be the IRD tax code
-			enumPayItemCalcMethod calcMethod = (enumPayItemCalcMethod)Row["PayItemCalcMethod"];
+			enumPayItemCalcMethod calcMethod = (enumPayItemCalcMethod)HelperObject.ObjectToInt(Row["PayItemCalcMethod"]);
 			if (calcMethod == enumPayItemCalcMethod.TaxCode)
 			{
 				if (string.IsNullOrEmpty(this.Reference))

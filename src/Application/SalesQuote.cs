@@ -515,6 +515,8 @@ namespace Veldazo
 				new VeldazoDBColumn(enumColumnNames.WonOptionC,System.Data.SqlDbType.Bit),
 				new VeldazoDBColumn(enumColumnNames.WonOrLostDate,System.Data.SqlDbType.DateTime),
 				new VeldazoDBColumn(enumColumnNames.ProjectDate,System.Data.SqlDbType.DateTime),
+				new VeldazoDBColumn(enumColumnNames.EditLockByUser,System.Data.SqlDbType.Int),
+				new VeldazoDBColumn(enumColumnNames.EditLockDateTime,System.Data.SqlDbType.DateTime),
 				new VeldazoDBColumn(enumColumnNames.OverrideOptionADescription,System.Data.SqlDbType.VarChar, 255),
 				new VeldazoDBColumn(enumColumnNames.OverrideOptionBDescription,System.Data.SqlDbType.VarChar, 255),
 				new VeldazoDBColumn(enumColumnNames.OverrideOptionCDescription,System.Data.SqlDbType.VarChar, 255)

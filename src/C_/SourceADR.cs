@@ -11,6 +11,7 @@ namespace Veldazo
 			{
 				new VeldazoDBColumn("OID", SqlDbType.Int, 0, false, true),
 				new VeldazoDBColumn("Active", SqlDbType.Bit),
+				new VeldazoDBColumn("Audit", SqlDbType.Int),
 				new VeldazoDBColumn("Code", SqlDbType.VarChar, 70),
 				new VeldazoDBColumn("Description", SqlDbType.VarChar, 255),
 			};

@@ -10,6 +10,7 @@ namespace Veldazo
 		public static VeldazoDBColumn[] DBColumnDefinitions = new VeldazoDBColumn[]
 			{
 				new VeldazoDBColumn("Active", SqlDbType.Bit),
+				new VeldazoDBColumn("Audit", SqlDbType.Int),
 				new VeldazoDBColumn("Code", SqlDbType.VarChar, 70),
 				new VeldazoDBColumn("Description", SqlDbType.VarChar, 255),
 				new VeldazoDBColumn("OID", SqlDbType.Int, 0, false, true),

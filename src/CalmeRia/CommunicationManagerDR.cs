@@ -27,6 +27,7 @@ namespace Veldazo
 			new VeldazoDBColumn("OID", SqlDbType.Int, 0, false, true),
 			new VeldazoDBColumn("EndOfDayMaxNumberOfMarketingLetters", SqlDbType.Int),
 			new VeldazoDBColumn("OutboundCommunicationType", SqlDbType.Int),
+			new VeldazoDBColumn("PPSRVehicleSearchType", SqlDbType.Int),
 			new VeldazoDBColumn("NoMarketingEntityGroup", SqlDbType.Int),
 			new VeldazoDBColumn("EnteredUserCanUpdate", SqlDbType.Bit),
 			new VeldazoDBColumn("LastCommunicationNoUsed", SqlDbType.Int),

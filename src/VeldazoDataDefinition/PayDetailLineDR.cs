@@ -267,7 +267,7 @@ namespace Veldazo
 			{
 				LastError = HelperString.AddWithComma(LastError, "Pay Item must be entered");
 			}
-			enumPayItemCalcMethod calcMethod = (enumPayItemCalcMethod)Row["PayItemCalcMethod"];
+			enumPayItemCalcMethod calcMethod = (enumPayItemCalcMethod)HelperObject.ObjectToInt(Row["PayItemCalcMethod"]);
 			if(calcMethod == enumPayItemCalcMethod.WT)
 			{
 				if(String.IsNullOrEmpty(Reference))

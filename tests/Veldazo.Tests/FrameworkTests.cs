@@ -23,6 +23,13 @@ namespace Veldazo.Tests
 			Assert.Equal(new[] { "SalesOrder", "SalesOrderLine", "PackingSlip" }, new[] { orderDS.Tables[0].TableName, orderDS.Tables[1].TableName, orderDS.Tables[2].TableName });
 			Assert.Single(orderDS.Tables["SalesOrder"].Rows);
 			Assert.Empty(orderDS.Tables["SalesOrderLine"].Rows);
+
+			FleetServiceHistoryDR historyDR = new FleetServiceHistoryDR(FleetServiceHistoryDR.ConstructDataSet().Tables[0].Rows[0]);
+			historyDR.Row["TruckCode"] = "TRK1";
+			historyDR.Row["StaffCode"] = "JS";
+			Assert.Equal("TRK1", historyDR.TruckCode);
+			Assert.Equal("JS", historyDR.StaffCode);
+			Assert.Equal("", historyDR.FleetServiceTypeCode);
 		}
 
 		[Fact]
@@ -53,6 +60,33 @@ namespace Veldazo.Tests
 			orderDR.InvoiceStatus = enumSalesOrderInvoiceStatus.PartiallyInvoiced;
 			Assert.Equal("PartiallyInvoiced", orderDR.InvoiceStatusString);
 			Assert.Equal("SalesOrderLine", new SalesOrderLineDR(Make.NewRow(orderDR.Row.Table.DataSet.Tables["SalesOrderLine"])).GetTableName);
+		}
+
+		[Fact]
+		public void J02_StoredFieldsHaveColumnsInTheirClassesOwnTables()
+		{
+			AccountTransactionTypeDR typeDR = new AccountTransactionTypeDR(Make.Row("AccountTransactionType", AccountTransactionTypeDR.DBColumnDefinitions));
+			typeDR.AccTrnTypNum = 12;
+			Assert.Equal(12, typeDR.AccTrnTypNum);
+			CommunicationManagerDR managerDR = new CommunicationManagerDR(Make.Row("CommunicationManager", CommunicationManagerDR.DBColumnDefinitions));
+			managerDR.PPSRVehicleSearchType = 2;
+			Assert.Equal(2, managerDR.PPSRVehicleSearchType);
+			PackingSlipLineDR slipLineDR = new PackingSlipLineDR(Make.Row("PackingSlipLine", PackingSlipLineDR.DBColumnDefinitions, PackingSlipLineDR.AddNonDBColumnsToTable));
+			slipLineDR.InvoiceTaxRoundingAmount = 0.01m;
+			Assert.Equal(0.01m, slipLineDR.InvoiceTaxRoundingAmount);
+			PayGroupDR payGroupDR = new PayGroupDR(PayGroupDR.ConstructDataSet());
+			payGroupDR.LastPeriodEndDate = new DateTime(2024, 3, 31);
+			Assert.Equal(new DateTime(2024, 3, 31), payGroupDR.LastPeriodEndDate);
+			SourceADR sourceADR = new SourceADR(Make.Row("SourceA", SourceADR.DBColumnDefinitions));
+			SourceBDR sourceBDR = new SourceBDR(Make.Row("SourceB", SourceBDR.DBColumnDefinitions));
+			sourceADR.Audit = 1;
+			sourceBDR.Audit = 2;
+			Assert.Equal(3, sourceADR.Audit + sourceBDR.Audit);
+			SalesQuoteDR quoteDR = new SalesQuoteDR(SalesQuoteDR.ConstructDataSet());
+			quoteDR.EditLockByUser = 6;
+			quoteDR.EditLockDateTime = new DateTime(2024, 3, 1, 9, 30, 0);
+			Assert.Equal(6, quoteDR.EditLockByUser);
+			Assert.Equal(new DateTime(2024, 3, 1, 9, 30, 0), quoteDR.EditLockDateTime);
 		}
 
 		[Fact]
@@ -126,6 +160,11 @@ namespace Veldazo.Tests
 			Assert.False(VeldazoDBColumn.HasChanged(new VeldazoDBColumn("TaxRate2", SqlDbType.Decimal), taxDR.Row));
 			taxDR.Row.Delete();
 			Assert.Equal("Row Deleted", taxDR.GetChangeDetails());
+
+			JobCostingManagerDR managerDR = new JobCostingManagerDR(Make.Row("JobCostingManager", JobCostingManagerDR.DBColumnDefinitions));
+			managerDR.Row.AcceptChanges();
+			managerDR.Row["OID"] = 1;
+			Assert.Equal("OID : 1 ()", managerDR.GetChangeDetails());
 		}
 
 		[Fact]

@@ -266,6 +266,8 @@ namespace Veldazo.Tests
 			Assert.Equal("Staff must be entered, Period Ending Date must be entered, Number of pays must be entered", ex.Message);
 
 			PayDetailLineDR lineDR = new PayDetailLineDR(PayDetailLineDR.ConstructDataSet());
+			ex = Assert.Throws<Exception>(() => lineDR.CheckValidAndSetLastError());
+			Assert.Equal("Pay Item must be entered", ex.Message);
 			lineDR.SetPayItem(PayItem(enumPayItemCalcMethod.BankPayment));
 			ex = Assert.Throws<Exception>(() => lineDR.CheckValidAndSetLastError());
 			Assert.Equal("The Bank Account must be entered on the pay item [ORD]", ex.Message);
@@ -281,11 +283,13 @@ namespace Veldazo.Tests
 		public void J39_PayStandardsAreCheckedAgainstTheirPayItem()
 		{
 			PayStandardDR standardDR = new PayStandardDR(PayStandardDR.ConstructDataSet());
+			Exception ex = Assert.Throws<Exception>(() => standardDR.CheckValidAndSetLastError());
+			Assert.Equal("Pay Item must be entered", ex.Message);
 			standardDR.SetPayItem(PayItem(enumPayItemCalcMethod.MixedWage));
 			standardDR.SetBranch(Make.Branch(3, "AKL"));
 			Assert.Equal(3, standardDR.Branch);
 			Assert.Equal("AKL", standardDR.Row["BranchCode"]);
-			Exception ex = Assert.Throws<Exception>(() => standardDR.CheckValidAndSetLastError());
+			ex = Assert.Throws<Exception>(() => standardDR.CheckValidAndSetLastError());
 			Assert.Equal("The Secondary Rate must be entered as the IRD NonEL rate", ex.Message);
 			standardDR.SetPayItem(PayItem(enumPayItemCalcMethod.Savings));
 			ex = Assert.Throws<Exception>(() => standardDR.CheckValidAndSetLastError());

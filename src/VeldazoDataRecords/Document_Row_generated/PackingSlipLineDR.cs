@@ -225,6 +225,7 @@ namespace Veldazo {
             new VeldazoDBColumn(@"SalesOrderLine", SqlDbType.Int),
             new VeldazoDBColumn(@"Quantity", SqlDbType.Decimal, 0, false),
             new VeldazoDBColumn(@"TradeAllocated", SqlDbType.Bit),
+            new VeldazoDBColumn(@"InvoiceTaxRoundingAmount", SqlDbType.Decimal),
             new VeldazoDBColumn(@"NettPrice", SqlDbType.Decimal, 0, false)
         };
 

@@ -198,6 +198,7 @@ public string StaffCode
         DataTable dt = new DataTable("FleetServiceHistory");
 
         AddColumnsToTable(dt, DBColumnDefinitions );
+        AddNonDBColumnsToTable(dt);
 
         DataRow dr = dt.NewRow();
 
@@ -213,6 +214,7 @@ public string StaffCode
             VeldazoDR.AddColumnToTable(table, "FleetServiceTypeCode", typeof(string));
             VeldazoDR.AddColumnToTable(table, "SalesOrderCode", typeof(string));
             VeldazoDR.AddColumnToTable(table, "StaffCode", typeof(string));
+            VeldazoDR.AddColumnToTable(table, "TruckCode", typeof(string));
         }
 
     #endregion
