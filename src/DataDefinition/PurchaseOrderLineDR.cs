@@ -26,6 +26,7 @@ namespace Veldazo
 			AddColumnToTable(table, "PayableStockSupplierStockCode", typeof(string));
 			AddColumnToTable(table, "PayableStockSupplierPackSizeOptions", typeof(string));
 			AddColumnToTable(table, "StockCode", typeof(string));
+			AddColumnToTable(table, "TaxCode", typeof(string));
 			AddColumnToTable(table, "StockBrand", typeof(string));
 			AddColumnToTable(table, "StockManufactureMarking", typeof(string));
 			AddColumnToTable(table, "StockStockControl", typeof(enumStockControl));
@@ -89,6 +90,7 @@ namespace Veldazo
 			if (taxDR != null)
 			{
 				Row["Tax"] = taxDR.Oid;
+				Row["TaxCode"] = taxDR.Code;
 				Row["TaxRate1"] = taxDR.TaxRate1;
 				Row["TaxRate2"] = taxDR.TaxRate2;
 				Row["TaxRate3"] = taxDR.TaxRate3;
@@ -333,9 +335,9 @@ namespace Veldazo
 		{
 			get { return HelperObject.ObjectToInt(Row["Stock"]); }
 		}
-		public int StockCode
+		public string StockCode
 		{
-			get { return HelperObject.ObjectToInt(Row["StockCode"]); }
+			get { return HelperObject.ObjectToString(Row["StockCode"]); }
 		}
 		
 		public enumStockControl StockStockControl

@@ -100,11 +100,11 @@ public class StockBranchDR : VeldazoDR
     public string BranchDescription { get { return HelperObject.ObjectToString(Row["BranchDescription"]); } }
     public enumStockKeyProductIndicator StockKeyProductIndicator { get { return (enumStockKeyProductIndicator)HelperObject.ObjectToInt(Row["StockKeyProductIndicator"]); } }
     public decimal YearEndAdjustPercent { get { return HelperObject.ObjectToDecimal(Row["YearEndAdjustPercent"]); } }
-    public decimal StockGroupRebatePercent { get { return HelperObject.ObjectToDecimal(Row["StockGroupRebatePercent"]); } }
-    public decimal StockGroupUnqualifiedRebatePercent { get { return HelperObject.ObjectToDecimal(Row["StockGroupUnqualifiedRebatePercent"]); } }
-    public decimal StockGroupQualifiedRebatePercent { get { return HelperObject.ObjectToDecimal(Row["StockGroupQualifiedRebatePercent"]); } }
-    public decimal StockGroupMarketingRebatePercent { get { return HelperObject.ObjectToDecimal(Row["StockGroupMarketingRebatePercent"]); } }
-    public decimal StockGroupPointsRebatePercent { get { return HelperObject.ObjectToDecimal(Row["StockGroupPointsRebatePercent"]); } }
+    public decimal StockGroupRebatePercent { get { return HelperObject.ObjectToDecimal(Row["RebatePercent"]); } }
+    public decimal StockGroupUnqualifiedRebatePercent { get { return HelperObject.ObjectToDecimal(Row["UnqualifiedRebatePercent"]); } }
+    public decimal StockGroupQualifiedRebatePercent { get { return HelperObject.ObjectToDecimal(Row["QualifiedRebatePercent"]); } }
+    public decimal StockGroupMarketingRebatePercent { get { return HelperObject.ObjectToDecimal(Row["MarketingRebatePercent"]); } }
+    public decimal StockGroupPointsRebatePercent { get { return HelperObject.ObjectToDecimal(Row["PointsRebatePercent"]); } }
     public decimal AccountingQuantity { get { return HelperObject.ObjectToDecimal(Row["AccountingQuantity"]); } }
     public decimal Last3MonthSales { get { return HelperObject.ObjectToDecimal(Row["Last3MonthSales"]); } }
     public decimal Last6MonthSales { get { return HelperObject.ObjectToDecimal(Row["Last6MonthSales"]); } }

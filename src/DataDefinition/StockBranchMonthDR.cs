@@ -40,7 +40,7 @@ public class StockBranchMonthDR : VeldazoDR
     public decimal TransferInQuantity { get { return HelperObject.ObjectToDecimal(Row["TransferInQuantity"]); } set { Row["TransferInQuantity"] = value; } }
     public decimal TransferOutConfirmedQuantity { get { return HelperObject.ObjectToDecimal(Row["TransferOutConfirmedQuantity"]); } set { Row["TransferOutConfirmedQuantity"] = value; } }
     public decimal TransferOutTransitQuantity { get { return HelperObject.ObjectToDecimal(Row["TransferOutTransitQuantity"]); } set { Row["TransferOutTransitQuantity"] = value; } }
-    public decimal ChangedQuantity { get { return HelperObject.ObjectToDecimal(Row["TransferOutTransitQuantity"]); } }
+    public decimal ChangedQuantity { get { return ReceivedInQuantity + PurchasedQuantity + TransferInQuantity + TransferOutTransitQuantity + TransferOutConfirmedQuantity + SoldQuantity + AdjustmentQuantity + DispatchedOutQuantity; } }
 }
 
 }

@@ -32,6 +32,7 @@ namespace Veldazo.Tests
 			Assert.Equal("SUP-1", lineDR.Row["PayableStockSupplierStockCode"]);
 			Assert.Equal("6", lineDR.Row["PayableStockSupplierPackSizeOptions"]);
 			Assert.Equal("SUP-1  Bosch Drill", lineDR.Row["StockCodeDescriptionAndSupplierNotes"]);
+			Assert.Equal("ABC123", lineDR.StockCode);
 			Assert.Equal(100.00m, lineDR.GrossAmount);
 			Assert.Equal(45.00m, lineDR.DiscountedPrice);
 			Assert.Equal(90.00m, lineDR.ExcludingTaxAmount);
@@ -42,6 +43,10 @@ namespace Veldazo.Tests
 
 			lineDR.SetStock(stockDS, 8);
 			Assert.Equal("ABC123", lineDR.Row["PayableStockSupplierStockCode"]);
+			TaxDR taxDR = Make.Tax(2, 0m);
+			taxDR.Code = "ZERO";
+			lineDR.SetTax(taxDR);
+			Assert.Equal("ZERO", lineDR.TaxCode);
 		}
 
 		[Fact]

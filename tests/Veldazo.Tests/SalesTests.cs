@@ -185,6 +185,21 @@ namespace Veldazo.Tests
 			Assert.Equal(enumSalesOrderStatus.Completed, orderDR.Status);
 			Assert.Equal(enumSalesOrderInvoiceStatus.CompletelyInvoiced, orderDR.InvoiceStatus);
 			Assert.Equal(enumSalesOrderPackingSlipStatus.AllPackingSlipsAreInvoiced, orderDR.PackingSlipStatus);
+
+			orderDR.Status = enumSalesOrderStatus.Active;
+			lineDR.SuppliedQuantity = 0m;
+			lineDR.NotYetSuppliedQuantity = 5m;
+			SalesOrderDR.SetAllStatusDetails(orderDS, managerDR, null, null);
+			Assert.Equal(enumSalesOrderStatus.Active, orderDR.Status);
+			lineDR.DeliveredToday = 5m;
+			lineDR.NotYetSuppliedQuantity = 0m;
+			SalesOrderDR.SetAllStatusDetails(orderDS, managerDR, null, null);
+			Assert.Equal(enumSalesOrderStatus.Completed, orderDR.Status);
+			orderDR.Status = enumSalesOrderStatus.Active;
+			lineDR.DeliveredToday = 2m;
+			lineDR.NotYetSuppliedQuantity = 3m;
+			SalesOrderDR.SetAllStatusDetails(orderDS, managerDR, null, null);
+			Assert.Equal(enumSalesOrderStatus.Partial, orderDR.Status);
 		}
 
 		[Fact]

@@ -69,6 +69,15 @@ namespace Veldazo.Tests
 			Assert.Equal("PT - Power tools", summaryDR.StockGroupCodeAndDescription);
 			Assert.Equal(" - ", summaryDR.StockCategoryCodeAndDescription);
 			Assert.Equal(5m, stockBranchDR.OnOrderPlusPendingQuantity);
+			Assert.Equal(10m, stockBranchDR.StockGroupRebatePercent);
+
+			StockBranchMonthDR monthDR = new StockBranchMonthDR(Make.Row("StockBranchMonth", StockBranchMonthDR.DBColumnDefinitions));
+			monthDR.ReceivedInQuantity = 5m;
+			monthDR.PurchasedQuantity = 10m;
+			monthDR.TransferInQuantity = 2m;
+			monthDR.TransferOutTransitQuantity = -2m;
+			monthDR.SoldQuantity = -12m;
+			Assert.Equal(3m, monthDR.ChangedQuantity);
 		}
 
 		[Fact]

@@ -704,11 +704,11 @@ namespace Veldazo
 				}
 				if (suppliedQuantity)
 				{
-					salesOrderDR.Status = enumSalesOrderStatus.Active;
+					salesOrderDR.Status = enumSalesOrderStatus.Completed;
 				}
 				else
 				{
-					salesOrderDR.Status = enumSalesOrderStatus.Completed;
+					salesOrderDR.Status = enumSalesOrderStatus.Active;
 				}					
 			}
 			if (salesOrderDR.Status == enumSalesOrderStatus.Pending)
