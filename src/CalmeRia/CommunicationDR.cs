@@ -88,6 +88,7 @@ namespace Veldazo
 					if (contactPointDR != null)
 					{
 						communicationDR.TransportAddress = contactPointDR.Address;
+						communicationDR.TransportMethod = enumCommunicationTransportMethod.NoPreference;
 						if (contactPointDR.Type == enumContactPointType.Email)
 						{
 							communicationDR.TransportDateTime = DateTime.MinValue;

@@ -16,6 +16,28 @@ namespace Veldazo
             Row = row;
         }
 
+        public static void AddNonDBColumnsToTable( DataTable table )
+        {
+            VeldazoDR.AddColumnToTable( table, "CompanyCode",                   typeof( string ) );
+            VeldazoDR.AddColumnToTable( table, "CompanyDescription",            typeof( string ) );
+            VeldazoDR.AddColumnToTable( table, "BranchCode",                    typeof( string ) );
+            VeldazoDR.AddColumnToTable( table, "BranchDescription",             typeof( string ) );
+            VeldazoDR.AddColumnToTable( table, "FixedAssetGroup",               typeof( int ) );
+            VeldazoDR.AddColumnToTable( table, "OpenPurchase",                  typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "OpenDepreciationProvision",     typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "YTDDepreciation",               typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "YTDDepreciationProvision",      typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "YTDPurchase",                   typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "YTDLossOrGainOnSale",           typeof( decimal ) );
+            VeldazoDR.AddColumnToTable( table, "YTDCapitalProfitOnSale",        typeof( decimal ) );
+            for ( int month = 0; month < 12; month++ )
+            {
+                VeldazoDR.AddColumnToTable( table, "MonthPurchase" + month,                         typeof( decimal ) );
+                VeldazoDR.AddColumnToTable( table, "MonthDepreciationProvision" + month,            typeof( decimal ) );
+                VeldazoDR.AddColumnToTable( table, "MonthDepreciationProvisionRealisation" + month, typeof( decimal ) );
+            }
+        }
+
         public FixedAssetDR FixedAssetDR { get { return new FixedAssetDR( Row ); } }
 
         public string CompanyCode { get { return HelperObject.ObjectToString( Row["CompanyCode"] ); } }
@@ -40,8 +62,8 @@ namespace Veldazo
         public decimal YTDCapitalProfitOnSale { get { return HelperObject.ObjectToDecimal( Row["YTDCapitalProfitOnSale"] ); } }
         public decimal YTDAccumulatedDepreciationProvision { get { return OpenDepreciationProvision + YTDDepreciationProvision; } }
         public decimal YTDBookValue { get { return OpenPurchase + OpenDepreciationProvision + YTDPurchase + YTDDepreciationProvision; } }
-        public enumDepreciationMethod DepreciationMethod { get { return (enumDepreciationMethod)HelperObject.ObjectToInt( Row["DepreciationMethod"] ); } }
-        public decimal DepreciationRate { get { return HelperObject.ObjectToDecimal( Row["DepreciationRate"] ); } }
+        public enumDepreciationMethod DepreciationMethod { get { return (enumDepreciationMethod)HelperObject.ObjectToInt( Row["FixedAssetTypeDepreciationMethod"] ); } }
+        public decimal DepreciationRate { get { return HelperObject.ObjectToDecimal( Row["FixedAssetTypeDepreciationRate"] ); } }
         public decimal DepreciationToCharge { get { return depreciationToCharge; } }
 
         decimal depreciationToCharge = 0;

@@ -11,6 +11,20 @@ namespace Veldazo
         }
         private System.Data.DataRow Row;
 
+        public static void AddNonDBColumnsToTable(DataTable table)
+        {
+            VeldazoDR.AddColumnToTable(table, "CompanyCode", typeof(string));
+            VeldazoDR.AddColumnToTable(table, "CompanyDescription", typeof(string));
+            VeldazoDR.AddColumnToTable(table, "BranchCode", typeof(string));
+            VeldazoDR.AddColumnToTable(table, "BranchDescription", typeof(string));
+            VeldazoDR.AddColumnToTable(table, "InvestmentGroup", typeof(int));
+            VeldazoDR.AddColumnToTable(table, "OpenPurchase", typeof(decimal));
+            VeldazoDR.AddColumnToTable(table, "YTDDividendAmount", typeof(decimal));
+            VeldazoDR.AddColumnToTable(table, "YTDImputationCreditAmount", typeof(decimal));
+            VeldazoDR.AddColumnToTable(table, "YTDResidentWithholdingAmount", typeof(decimal));
+            VeldazoDR.AddColumnToTable(table, "YTDCapitalProfitOrLossOnSale", typeof(decimal));
+        }
+
 
         public InvestmentDR InvestmentDR
         { get { return new InvestmentDR(this.Row); } }

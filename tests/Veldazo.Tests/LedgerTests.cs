@@ -132,22 +132,15 @@ namespace Veldazo.Tests
 	{
 		private static FixedAssetSummaryDR AssetSummary(enumDepreciationMethod method, decimal openProvision)
 		{
-			DataRow row = Make.Row("FixedAsset", FixedAssetDR.DBColumnDefinitions, FixedAssetDR.AddNonDBColumnsToTable);
-			DataTable table = row.Table;
-			foreach (string column in new[] { "OpenPurchase", "OpenDepreciationProvision", "DepreciationRate", "YTDPurchase", "YTDDepreciationProvision" })
-				table.Columns.Add(column, typeof(decimal));
-			table.Columns.Add("DepreciationMethod", typeof(int));
-			for (int month = 0; month < 12; month++)
-			{
-				table.Columns.Add("MonthPurchase" + month, typeof(decimal));
-				table.Columns.Add("MonthDepreciationProvision" + month, typeof(decimal));
-				table.Columns.Add("MonthDepreciationProvisionRealisation" + month, typeof(decimal));
-			}
-			row["OpenPurchase"] = 12000m;
-			row["OpenDepreciationProvision"] = openProvision;
-			row["DepreciationRate"] = 20m;
-			row["DepreciationMethod"] = (int)method;
-			return new FixedAssetSummaryDR(row);
+			FixedAssetDR assetDR = new FixedAssetDR(FixedAssetDR.ConstructDataSet());
+			FixedAssetSummaryDR.AddNonDBColumnsToTable(assetDR.Row.Table);
+			FixedAssetTypeDR typeDR = new FixedAssetTypeDR(FixedAssetTypeDR.ConstructDataSet().Tables[0].Rows[0]);
+			typeDR.DepreciationRate = 20m;
+			typeDR.DepreciationMethod = method;
+			assetDR.SetFixedAssetType(typeDR);
+			assetDR.Row["OpenPurchase"] = 12000m;
+			assetDR.Row["OpenDepreciationProvision"] = openProvision;
+			return new FixedAssetSummaryDR(assetDR.Row);
 		}
 
 		[Fact]
@@ -220,8 +213,12 @@ namespace Veldazo.Tests
 			transactionDR.TransactionDate = DateTime.Today;
 			transactionDR.CheckValidAndSetLastError();
 
+			InvestmentSummaryDR.AddNonDBColumnsToTable(investmentDS.Tables["Investment"]);
+			investmentDR.Row["OpenPurchase"] = 5000m;
 			InvestmentSummaryDR summaryDR = new InvestmentSummaryDR(investmentDR.Row);
 			Assert.Equal("FPH", summaryDR.InvestmentDR.Code);
+			Assert.Equal(5000m, summaryDR.OpenPurchase);
+			Assert.Equal(0m, summaryDR.YTDDividendAmount);
 		}
 	}
 

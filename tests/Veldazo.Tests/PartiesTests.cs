@@ -146,6 +146,11 @@ namespace Veldazo.Tests
 			Assert.Equal(12, communicationDR.Person);
 			Assert.Equal(enumCommunicationTransportMethod.Email, communicationDR.TransportMethod);
 			Assert.Equal("jane@acme.nz", communicationDR.TransportAddress);
+			ContactPoint(personDS.Tables["ContactPoint"], 4, enumContactPointType.Street, "1 Queen St");
+			new PersonDR(personDS).PreferredTransportContactPoint = 4;
+			communicationDR = new CommunicationDR(CommunicationDR.ConstructDataSet(managerDR, entityDS, personDS, null));
+			Assert.Equal(enumCommunicationTransportMethod.NoPreference, communicationDR.TransportMethod);
+			Assert.Equal(new ContactPointDR(personDS.Tables["ContactPoint"].Rows[1]).Address, communicationDR.TransportAddress);
 			new EntityDR(entityDS).PreferredTransportContactPoint = 0;
 			communicationDR = new CommunicationDR(CommunicationDR.ConstructDataSet(managerDR, entityDS, null, null));
 			Assert.Equal(enumCommunicationTransportMethod.NoPreference, communicationDR.TransportMethod);
@@ -283,8 +288,9 @@ namespace Veldazo.Tests
 			lineDR.Price = 100m;
 			lineDR.Weight = 12m;
 			second.OriginationDateTime = third.OriginationDateTime = new DateTime(2024, 3, 2);
-			foreach (ConsignmentTransportSectorDR sectorDR in new[] { first, second, third })
-				sectorDR.DestinationDateTime = new DateTime(2024, 3, 3);
+			first.DestinationDateTime = new DateTime(2024, 3, 3, 16, 10, 0);
+			second.DestinationDateTime = new DateTime(2024, 3, 4, 11, 5, 0);
+			third.DestinationDateTime = new DateTime(2024, 3, 5, 11, 45, 0);
 			ConsignmentNoteDR.PopulateCalculatedField(noteDS);
 			Assert.Equal(enumConsignmentNoteStatus.Billed, noteDR.Status);
 			Assert.Equal(100.00m, noteDR.ExcludingTaxAmount);
@@ -298,6 +304,7 @@ namespace Veldazo.Tests
 			Assert.Equal("Client", noteDR.DestinationAddress);
 			Assert.Equal(new DateTime(2024, 3, 1), noteDR.OriginationDateTime);
 			Assert.Equal(new DateTime(2024, 3, 5), noteDR.DeliveryRequestedDateTime);
+			Assert.Equal(new DateTime(2024, 3, 5, 11, 45, 0), noteDR.DestinationDateTime);
 			noteDR.ReceivableInvoice = 40;
 			ConsignmentNoteDR.PopulateCalculatedField(noteDS);
 			Assert.Equal(enumConsignmentNoteStatus.Invoiced, noteDR.Status);

@@ -412,7 +412,7 @@ namespace Veldazo
 						noteDR.OriginationAddress = HelperObject.ObjectToString(transportSectorDR.Row["OriginationDisplayAddress"]);
 
 					if (noteDR.DestinationDateTime == DateTime.MinValue
-						|| transportSectorDR.DestinationDateTime < noteDR.DestinationDateTime)
+						|| transportSectorDR.DestinationDateTime > noteDR.DestinationDateTime)
 						noteDR.DestinationDateTime = transportSectorDR.DestinationDateTime;
 					noteDR.DestinationAddress = HelperObject.ObjectToString(transportSectorDR.Row["DestinationDisplayAddress"]);
 
