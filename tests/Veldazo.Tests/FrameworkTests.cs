@@ -81,7 +81,8 @@ namespace Veldazo.Tests
 			SourceBDR sourceBDR = new SourceBDR(Make.Row("SourceB", SourceBDR.DBColumnDefinitions));
 			sourceADR.Audit = 1;
 			sourceBDR.Audit = 2;
-			Assert.Equal(3, sourceADR.Audit + sourceBDR.Audit);
+			Assert.Equal(1, sourceADR.Audit);
+			Assert.Equal(2, sourceBDR.Audit);
 			SalesQuoteDR quoteDR = new SalesQuoteDR(SalesQuoteDR.ConstructDataSet());
 			quoteDR.EditLockByUser = 6;
 			quoteDR.EditLockDateTime = new DateTime(2024, 3, 1, 9, 30, 0);

@@ -146,11 +146,11 @@ namespace Veldazo.Tests
 			Assert.Equal(12, communicationDR.Person);
 			Assert.Equal(enumCommunicationTransportMethod.Email, communicationDR.TransportMethod);
 			Assert.Equal("jane@acme.nz", communicationDR.TransportAddress);
-			ContactPoint(personDS.Tables["ContactPoint"], 4, enumContactPointType.Street, "1 Queen St");
+			ContactPointDR streetDR = ContactPoint(personDS.Tables["ContactPoint"], 4, enumContactPointType.Street, "1 Queen St");
 			new PersonDR(personDS).PreferredTransportContactPoint = 4;
 			communicationDR = new CommunicationDR(CommunicationDR.ConstructDataSet(managerDR, entityDS, personDS, null));
 			Assert.Equal(enumCommunicationTransportMethod.NoPreference, communicationDR.TransportMethod);
-			Assert.Equal(new ContactPointDR(personDS.Tables["ContactPoint"].Rows[1]).Address, communicationDR.TransportAddress);
+			Assert.Equal(streetDR.Address, communicationDR.TransportAddress);
 			new EntityDR(entityDS).PreferredTransportContactPoint = 0;
 			communicationDR = new CommunicationDR(CommunicationDR.ConstructDataSet(managerDR, entityDS, null, null));
 			Assert.Equal(enumCommunicationTransportMethod.NoPreference, communicationDR.TransportMethod);
