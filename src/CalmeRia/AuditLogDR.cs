@@ -55,8 +55,8 @@ namespace Veldazo
 
 		public static void AddNonDBColumnsToTable(DataTable table)
 		{
-			table.Columns.Add(new DataColumn("UserCode", typeof(decimal)));
-			table.Columns.Add(new DataColumn("UserDescription", typeof(decimal)));
+			table.Columns.Add(new DataColumn("UserCode", typeof(string)));
+			table.Columns.Add(new DataColumn("UserDescription", typeof(string)));
 		}
 		
 	}
