@@ -115,6 +115,7 @@ namespace Veldazo
 		public static VeldazoDBColumn[] DBColumnDefinitions = new VeldazoDBColumn[]
 		{
 			new VeldazoDBColumn("OID", SqlDbType.Int, 0, false, true),
+			new VeldazoDBColumn("OptimisticLockField", SqlDbType.Int, 0, false, false),
 			new VeldazoDBColumn("Active", SqlDbType.Bit),
 			new VeldazoDBColumn("CommunicationType", SqlDbType.Int),
 			new VeldazoDBColumn("DeleteDate", SqlDbType.DateTime),
@@ -272,7 +273,7 @@ namespace Veldazo
 		{
 			get
 			{
-				return (int)Row["OptimisticLockField"];
+				return HelperObject.ObjectToInt(Row["OptimisticLockField"]);
 			}
 		}
 
