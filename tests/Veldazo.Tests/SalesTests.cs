@@ -181,6 +181,9 @@ namespace Veldazo.Tests
 			lineDR.SuppliedQuantity = 5m;
 			lineDR.NotYetSuppliedQuantity = 0m;
 			secondSlipDR.ReceivableInvoice = 13;
+			DataRow deletedSlipRow = Make.NewRow(orderDS.Tables["PackingSlip"]);
+			orderDS.Tables["PackingSlip"].AcceptChanges();
+			deletedSlipRow.Delete();
 			SalesOrderDR.SetAllStatusDetails(orderDS, managerDR, null, null);
 			Assert.Equal(enumSalesOrderStatus.Completed, orderDR.Status);
 			Assert.Equal(enumSalesOrderInvoiceStatus.CompletelyInvoiced, orderDR.InvoiceStatus);

@@ -929,7 +929,7 @@ namespace Veldazo
 					}
 				}
 				//Completely invoiced if all packing slips complete and any packing slips invoiced
-				if (invoiceCount > 0 && invoiceCount == packingSlipTable.Rows.Count)
+				if (invoiceCount > 0 && invoiceCount == packingSlipTable.Select(null, null, DataViewRowState.CurrentRows).Length)
 				{
 					salesOrderDR.InvoiceStatus = enumSalesOrderInvoiceStatus.CompletelyInvoiced;
 				}
@@ -944,6 +944,8 @@ namespace Veldazo
 				DataTable packingSlipTable = salesOrderDS.Tables["PackingSlip"];
 				foreach(DataRow row in packingSlipTable.Rows)
 				{
+					if (row.RowState == System.Data.DataRowState.Deleted)
+						continue;
 					PackingSlipDR psDR = new PackingSlipDR(row);
 					salesOrderDR.PackingSlipStatus = enumSalesOrderPackingSlipStatus.AllPackingSlipsAreInvoiced;
 					if (psDR.ReceivableInvoice == 0)
