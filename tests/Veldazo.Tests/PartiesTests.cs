@@ -313,6 +313,15 @@ namespace Veldazo.Tests
 			noteDR.ReceivableInvoice = 0;
 			ConsignmentNoteDR.PopulateCalculatedField(noteDS);
 			Assert.Equal(enumConsignmentNoteStatus.Delivered, noteDR.Status);
+			DataRow deletedLineRow = Make.NewRow(noteDS.Tables["ConsignmentBillingLine"]);
+			noteDS.Tables["ConsignmentBillingLine"].AcceptChanges();
+			deletedLineRow.Delete();
+			ConsignmentNoteDR.PopulateCalculatedField(noteDS);
+			Assert.Equal(enumConsignmentNoteStatus.Delivered, noteDR.Status);
+
+			DataSet emptyNoteDS = ConsignmentNoteDR.ConstructDataSet();
+			ConsignmentNoteDR.PopulateCalculatedField(emptyNoteDS);
+			Assert.Equal(enumConsignmentNoteStatus.New, new ConsignmentNoteDR(emptyNoteDS).Status);
 		}
 
 		[Fact]

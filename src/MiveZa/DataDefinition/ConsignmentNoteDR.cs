@@ -263,7 +263,7 @@ namespace Veldazo
 
 			noteDR.Status = enumConsignmentNoteStatus.New;
 			DataTable table = dataSet.Tables["ConsignmentTransportSector"];
-			bool allDeliveriesEntered = true;
+			bool allDeliveriesEntered = table.Select().Length > 0;
 			foreach (DataRow row in table.Rows)
 			{
 				if (row.RowState != DataRowState.Deleted)
@@ -281,7 +281,7 @@ namespace Veldazo
 
 				// Check for billing data
 				table = dataSet.Tables["ConsignmentBillingLine"];
-				if (table.Rows.Count > 0)
+				if (table.Select().Length > 0)
 					noteDR.Status = enumConsignmentNoteStatus.Billed;
 			}
 			if (noteDR.ReceivableInvoice != 0)
