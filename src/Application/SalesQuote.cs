@@ -487,6 +487,7 @@ namespace Veldazo
 		public static VeldazoDBColumn[] DBColumnDefinitions = new VeldazoDBColumn[]
 			{
 				new VeldazoDBColumn(enumColumnNames.OID,System.Data.SqlDbType.Int, 0,false, true),
+				new VeldazoDBColumn(enumColumnNames.OptimisticLockField,System.Data.SqlDbType.Int, 0, false, false),
 				new VeldazoDBColumn(enumColumnNames.Code,System.Data.SqlDbType.VarChar, 70),
 				new VeldazoDBColumn(enumColumnNames.Attention,System.Data.SqlDbType.VarChar, 70),
 				new VeldazoDBColumn(enumColumnNames.Branch,System.Data.SqlDbType.Int),
@@ -1137,6 +1138,7 @@ namespace Veldazo
 				new VeldazoDBColumn(enumColumnNames.InternalNotes,System.Data.SqlDbType.VarChar, 254),
 				new VeldazoDBColumn(enumColumnNames.LineType,System.Data.SqlDbType.Int, 0, false),
 				new VeldazoDBColumn(enumColumnNames.OID,System.Data.SqlDbType.Int, 0, false, true),
+				new VeldazoDBColumn(enumColumnNames.OptimisticLockField,System.Data.SqlDbType.Int, 0, false, false),
 				new VeldazoDBColumn(enumColumnNames.Price,System.Data.SqlDbType.Decimal, 0, false),
 				new VeldazoDBColumn(enumColumnNames.PricingReference,System.Data.SqlDbType.VarChar, 70),
 				new VeldazoDBColumn(enumColumnNames.Quantity,System.Data.SqlDbType.Decimal, 0, false),

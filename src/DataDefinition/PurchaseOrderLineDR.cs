@@ -520,6 +520,7 @@ namespace Veldazo
 
 		public static VeldazoDBColumn[] DBColumnDefinitions = new VeldazoDBColumn[] {
 			new VeldazoDBColumn("OID", SqlDbType.Int, 0, false, true),
+			new VeldazoDBColumn("OptimisticLockField", SqlDbType.Int, 0, false, false),
 			new VeldazoDBColumn("PurchaseOrder", SqlDbType.Int),
 			new VeldazoDBColumn("ExpectedDeliveryDate", SqlDbType.DateTime),
 			new VeldazoDBColumn("NotYetSuppliedQuantity", SqlDbType.Decimal, 0, false),

@@ -88,6 +88,10 @@ namespace Veldazo.Tests
 			quoteDR.EditLockDateTime = new DateTime(2024, 3, 1, 9, 30, 0);
 			Assert.Equal(6, quoteDR.EditLockByUser);
 			Assert.Equal(new DateTime(2024, 3, 1, 9, 30, 0), quoteDR.EditLockDateTime);
+			Assert.Equal(0, new CommunicationDR(Make.Row("Communication", CommunicationDR.DBColumnDefinitions)).OptimisticLockField);
+			DataSet poDS = PurchaseOrderDR.ConstructDataSet();
+			foreach (DataTable table in new DataTable[] { quoteDR.Row.Table, Make.QuoteLine().Row.Table, poDS.Tables["PurchaseOrder"], poDS.Tables["PurchaseOrderLine"] })
+				Assert.True(table.Columns.Contains("OptimisticLockField"), table.TableName);
 		}
 
 		[Fact]

@@ -464,6 +464,7 @@ namespace Veldazo
                 new VeldazoDBColumn( "LastReceivedDeliveryNoteDateTime", SqlDbType.DateTime ),
                 new VeldazoDBColumn( "LastSupplierDeliveryNote", SqlDbType.VarChar, 70 ),
                 new VeldazoDBColumn( "OID", SqlDbType.Int, 0, false, true ),
+                new VeldazoDBColumn( "OptimisticLockField", SqlDbType.Int, 0, false, false ),
                 new VeldazoDBColumn( "OrderDate", SqlDbType.DateTime ),
                 new VeldazoDBColumn( "PayableAccount", SqlDbType.Int ),
                 new VeldazoDBColumn( "Communication", SqlDbType.Int ),
