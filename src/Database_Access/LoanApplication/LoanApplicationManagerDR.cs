@@ -57,7 +57,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["ConfigurationSecurityRole"]);
+				return HelperObject.ObjectToInt(this.Row["ConfigurationSecurityRole"]);
 			}
 			set
 			{
@@ -72,7 +72,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["DateTolerance"]);
+				return HelperObject.ObjectToInt(this.Row["DateTolerance"]);
 			}
 			set
 			{
@@ -102,7 +102,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["LoanApplicationCodePrefix"]);
+				return HelperObject.ObjectToString(this.Row["LoanApplicationCodePrefix"]);
 			}
 			set
 			{
@@ -117,7 +117,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationMaintenance"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationMaintenance"]);
 			}
 			set
 			{
@@ -132,7 +132,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationNextNumber"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationNextNumber"]);
 			}
 			set
 			{
@@ -147,7 +147,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 
@@ -169,7 +169,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["PostApprovalMaintenanceSecurityRole"]);
+				return HelperObject.ObjectToInt(this.Row["PostApprovalMaintenanceSecurityRole"]);
 			}
 			set
 			{

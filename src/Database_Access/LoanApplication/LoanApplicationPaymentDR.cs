@@ -54,7 +54,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["Amount"]);
+				return HelperObject.ObjectToDecimal(this.Row["Amount"]);
 			}
 			set
 			{
@@ -84,7 +84,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["Interest"]);
+				return HelperObject.ObjectToDecimal(this.Row["Interest"]);
 			}
 			set
 			{
@@ -99,7 +99,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplication"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplication"]);
 			}
 			set
 			{
@@ -114,7 +114,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["Number"]);
+				return HelperObject.ObjectToInt(this.Row["Number"]);
 			}
 			set
 			{
@@ -129,7 +129,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 		#endregion

@@ -56,7 +56,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["BandCeiling"]);
+				return HelperObject.ObjectToDecimal(this.Row["BandCeiling"]);
 			}
 			set
 			{
@@ -71,7 +71,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
 			}
 			set
 			{
@@ -86,7 +86,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 
@@ -108,7 +108,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["SecurityRoleLoanApprove"]);
+				return HelperObject.ObjectToInt(this.Row["SecurityRoleLoanApprove"]);
 			}
 			set
 			{
@@ -123,7 +123,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["SecurityRoleLoanSecond"]);
+				return HelperObject.ObjectToInt(this.Row["SecurityRoleLoanSecond"]);
 			}
 			set
 			{
@@ -138,7 +138,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["SecurityRolePayoutApprove"]);
+				return HelperObject.ObjectToInt(this.Row["SecurityRolePayoutApprove"]);
 			}
 			set
 			{
@@ -153,7 +153,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["SecurityRolePayoutSecond"]);
+				return HelperObject.ObjectToInt(this.Row["SecurityRolePayoutSecond"]);
 			}
 			set
 			{

@@ -69,7 +69,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["AccountType"]);
+				return HelperObject.ObjectToInt(this.Row["AccountType"]);
 			}
 			set
 			{
@@ -84,7 +84,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["Code"]);
+				return HelperObject.ObjectToString(this.Row["Code"]);
 			}
 			set
 			{
@@ -99,7 +99,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["Company"]);
+				return HelperObject.ObjectToInt(this.Row["Company"]);
 			}
 			set
 			{
@@ -114,7 +114,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["Currency"]);
+				return HelperObject.ObjectToInt(this.Row["Currency"]);
 			}
 			set
 			{
@@ -129,7 +129,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["DealerComplianceLetter"]);
+				return HelperObject.ObjectToInt(this.Row["DealerComplianceLetter"]);
 			}
 			set
 			{
@@ -144,7 +144,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["DealerNonComplianceLetter"]);
+				return HelperObject.ObjectToInt(this.Row["DealerNonComplianceLetter"]);
 			}
 			set
 			{
@@ -174,7 +174,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["Description"]);
+				return HelperObject.ObjectToString(this.Row["Description"]);
 			}
 			set
 			{
@@ -189,7 +189,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["EntityApprovalLetter"]);
+				return HelperObject.ObjectToInt(this.Row["EntityApprovalLetter"]);
 			}
 			set
 			{
@@ -204,7 +204,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["InterestRate"]);
+				return HelperObject.ObjectToDecimal(this.Row["InterestRate"]);
 			}
 			set
 			{
@@ -219,7 +219,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanAgreementLetter"]);
+				return HelperObject.ObjectToInt(this.Row["LoanAgreementLetter"]);
 			}
 			set
 			{
@@ -234,7 +234,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["LoanApplicationCodePrefix"]);
+				return HelperObject.ObjectToString(this.Row["LoanApplicationCodePrefix"]);
 			}
 			set
 			{
@@ -249,7 +249,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationCoverLetter"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationCoverLetter"]);
 			}
 			set
 			{
@@ -264,7 +264,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationNextNumber"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationNextNumber"]);
 			}
 			set
 			{
@@ -279,7 +279,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationQuoteLetter"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationQuoteLetter"]);
 			}
 			set
 			{
@@ -294,7 +294,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationSummaryLetter"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationSummaryLetter"]);
 			}
 			set
 			{
@@ -309,7 +309,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 
@@ -331,7 +331,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["SettlementEntityGroup"]);
+				return HelperObject.ObjectToInt(this.Row["SettlementEntityGroup"]);
 			}
 			set
 			{
@@ -346,7 +346,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["UpLiftRate"]);
+				return HelperObject.ObjectToDecimal(this.Row["UpLiftRate"]);
 			}
 			set
 			{
@@ -361,7 +361,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["WithdrawnEntityGroup"]);
+				return HelperObject.ObjectToInt(this.Row["WithdrawnEntityGroup"]);
 			}
 			set
 			{

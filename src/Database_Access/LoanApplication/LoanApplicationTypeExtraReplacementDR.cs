@@ -69,7 +69,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["Code"]);
+				return HelperObject.ObjectToString(this.Row["Code"]);
 			}
 			set
 			{
@@ -84,7 +84,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["Description"]);
+				return HelperObject.ObjectToString(this.Row["Description"]);
 			}
 			set
 			{
@@ -99,7 +99,7 @@ using System.Data;
 		{
 			get
 			{
-				return (string)HelperObject.ObjectToString(this.Row["Group"]);
+				return HelperObject.ObjectToString(this.Row["Group"]);
 			}
 			set
 			{
@@ -114,7 +114,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
 			}
 			set
 			{
@@ -129,7 +129,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 

@@ -69,7 +69,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["AccountVariableField"]);
+				return HelperObject.ObjectToInt(this.Row["AccountVariableField"]);
 			}
 			set
 			{
@@ -99,7 +99,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplicationType"]);
 			}
 			set
 			{
@@ -114,7 +114,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["Matrix"]);
+				return HelperObject.ObjectToInt(this.Row["Matrix"]);
 			}
 			set
 			{
@@ -339,7 +339,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 
@@ -361,7 +361,7 @@ using System.Data;
 		{
 			get
 			{
-				return (decimal)HelperObject.ObjectToDecimal(this.Row["StandardAmount"]);
+				return HelperObject.ObjectToDecimal(this.Row["StandardAmount"]);
 			}
 			set
 			{

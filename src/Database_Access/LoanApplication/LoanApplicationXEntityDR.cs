@@ -53,7 +53,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["Entity"]);
+				return HelperObject.ObjectToInt(this.Row["Entity"]);
 			}
 			set
 			{
@@ -68,7 +68,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["LoanApplication"]);
+				return HelperObject.ObjectToInt(this.Row["LoanApplication"]);
 			}
 			set
 			{
@@ -83,7 +83,7 @@ using System.Data;
 		{
 			get
 			{
-				return (int)HelperObject.ObjectToInt(this.Row["OID"]);
+				return HelperObject.ObjectToInt(this.Row["OID"]);
 			}
 		}
 
