@@ -929,7 +929,7 @@ namespace Veldazo
 					}
 				}
 				//Completely invoiced if all packing slips complete and any packing slips invoiced
-				if (invoiceCount > 0 && invoiceCount == packingSlipTable.Select(null, null, DataViewRowState.CurrentRows).Length)
+				if (invoiceCount > 0 && invoiceCount == packingSlipTable.Select().Length)
 				{
 					salesOrderDR.InvoiceStatus = enumSalesOrderInvoiceStatus.CompletelyInvoiced;
 				}
