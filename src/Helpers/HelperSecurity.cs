@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -9,7 +10,17 @@ namespace Veldazo
 	/// </summary>
 	public static class HelperSecurity
 	{
-		private const string PassPhrase = "Veldazo";
+		/// <summary> The pass phrase the key is made from: the calling program's app setting PasswordPassPhrase, kept out of the code </summary>
+		private static string PassPhrase
+		{
+			get
+			{
+				string passPhrase = ConfigurationManager.AppSettings["PasswordPassPhrase"];
+				if (string.IsNullOrEmpty(passPhrase))
+					throw new ConfigurationErrorsException("The app setting PasswordPassPhrase is not set");
+				return passPhrase;
+			}
+		}
 
 		public static string Decrypt(string encryptedText)
 		{

@@ -193,13 +193,13 @@ namespace Veldazo.Tests
 
 	public class SecurityTests
 	{
-		/// <summary> The caller's side of the stored password: AES, key SHA-256 of the pass phrase, IV ahead of the cipher text </summary>
+		/// <summary> The caller's side of the stored password: AES, key SHA-256 of the pass phrase in App.config, IV ahead of the cipher text </summary>
 		private static string Encrypt(string plainText)
 		{
 			using (Aes aes = Aes.Create())
 			using (SHA256 sha = SHA256.Create())
 			{
-				aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes("Veldazo"));
+				aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes("test pass phrase"));
 				aes.GenerateIV();
 				byte[] plain = Encoding.UTF8.GetBytes(plainText);
 				byte[] cipher = aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
